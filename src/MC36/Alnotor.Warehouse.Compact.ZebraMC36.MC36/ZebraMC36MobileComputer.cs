@@ -1,7 +1,6 @@
 using System;
 using Android.Content;
 using Alnotor.Barcoding;
-using Alnotor.Common;
 using Alnotor.CompactForms;
 namespace Alnotor.Warehouse.Compact.ZebraMC36
 {

@@ -786,7 +786,7 @@ namespace Alnotor.Warehouse.Compact.ZebraMC36
 					break;
 
 				case BarcodeType.TLC39:
-					dp.Tlc39Object.Enabled = true;
+					dp.Tlc39Object.Enabled = enabled;
 					break;
 
 				case BarcodeType.UkPostal:
@@ -802,7 +802,7 @@ namespace Alnotor.Warehouse.Compact.ZebraMC36
 					break;
 
 				case BarcodeType.UPCE1:
-					dp.Upce1Object.Enabled = true;
+					dp.Upce1Object.Enabled = enabled;
 					break;
 
 				case BarcodeType.US4StateFICS:
