@@ -23,7 +23,7 @@ namespace Alnotor.Warehouse.Compact.ZebraMC36.Tests
 	public abstract class DeviceTest : IDisposable
 	{
 		protected static readonly string ScanConfigFolder =
-			Path.Combine(Path.GetTempPath(), "alnotor-mc36-tests-" + Environment.ProcessId, "com.symbol.scanconfig");
+			Path.Combine(Path.GetTempPath(), "alnotor-mc36-tests", "com.symbol.scanconfig");
 		private static readonly string PrefsFile =
 			Path.Combine(ScanConfigFolder, "shared_prefs", "com.symbol.scanconfig_preferences.xml");
 
