@@ -118,7 +118,6 @@ namespace Com.Symbol.Scanning
 		{
 			public static readonly LabelType
 				Ean13 = new LabelType(),
-				Code128 = new LabelType(),
 				Ean128 = new LabelType(),
 				Gs1Databar = new LabelType(),
 				Gs1DatabarExp = new LabelType(),
