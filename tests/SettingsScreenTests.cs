@@ -33,7 +33,7 @@ namespace Alnotor.Warehouse.Compact.ZebraMC36.Tests
 		}
 
 		[Fact]
-		public void ResumeWithoutScanConfigServiceStaysDisconnected()
+		public void ResumeWithoutScanConfigServiceReconnectsToo()
 		{
 			BarcodeScanner scanner = TakeScanner();
 			scanner.TurnOn();
@@ -42,10 +42,9 @@ namespace Alnotor.Warehouse.Compact.ZebraMC36.Tests
 
 			scanner.OnResume();
 
-			Assert.False(Imager.IsEnable);
 			PutLabel(LabelType.Ean13, "4601234567893");
 			Press(Keycode.ButtonL1);
-			Assert.Empty(Codes);
+			Assert.Equal(new[] { "4601234567893" }, Codes);
 		}
 
 		[Fact]

@@ -14,7 +14,8 @@ namespace Alnotor.Warehouse.Compact.ZebraMC36.Tests
 		public void ConnectingLoadsScanConfigPreferencesOntoTheImager()
 		{
 			WritePrefs(Ean8Off + "<boolean name=\"Codabar\" value=\"true\" /><string name=\"code128_length2\">40</string>" +
-				"<string name=\"i2of5_check_dig\">1</string><string name=\"supplemental_mode\">3</string>");
+				"<string name=\"i2of5_check_dig\">1</string><string name=\"supplemental_mode\">3</string>" +
+				"<string name=\"msi_check_dig\">1</string><string name=\"msi_check_dig_scheme\">1</string><string name=\"bookland_format\">1</string>");
 			BarcodeScanner scanner = TakeScanner();
 
 			Assert.False(Decoders.Ean8.Enabled);
@@ -22,6 +23,9 @@ namespace Alnotor.Warehouse.Compact.ZebraMC36.Tests
 			Assert.Equal(40, Decoders.Code128Object.Length2);
 			Assert.Equal(ScannerConfig.VerifyCheckDigit.One, Decoders.I2Of5Object.VerifyCheckDigit);
 			Assert.Equal(ScannerConfig.SupplementalMode.Smart, Decoders.UpcEanParamsObject.SupplementalMode);
+			Assert.Equal(ScannerConfig.CheckDigit.Two, Decoders.Msi.CheckDigits);
+			Assert.Equal(ScannerConfig.CheckDigitScheme.Mod1010, Decoders.Msi.Checkdigitscheme);
+			Assert.Equal(ScannerConfig.BooklandFormat.Isbn13, Decoders.UpcEanParamsObject.BooklandFormat);
 			Assert.True(Decoders.Ean13.Enabled);
 
 			WritePrefs("<string name=\"code128_length2\">20</string>");
@@ -43,6 +47,8 @@ namespace Alnotor.Warehouse.Compact.ZebraMC36.Tests
 			Assert.Equal(ScannerConfig.Preamble.SysChar, Decoders.UpcaObject.Preamble);
 			Assert.Equal(ScannerConfig.VerifyCheckDigit.One, Decoders.Code11Object.VerifyCheckDigit);
 			Assert.Equal(ScannerConfig.CouponReport.Both, Decoders.UpcEanParamsObject.CouponReport);
+			Assert.Equal(ScannerConfig.CheckDigit.One, Decoders.Msi.CheckDigits);
+			Assert.Equal(ScannerConfig.CheckDigitScheme.Mod1110, Decoders.Msi.Checkdigitscheme);
 			Assert.Equal("UTF-8", Imager.Config.ScanParamsObject.Encoding);
 		}
 

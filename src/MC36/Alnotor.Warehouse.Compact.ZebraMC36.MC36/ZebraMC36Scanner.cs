@@ -212,6 +212,7 @@ namespace Alnotor.Warehouse.Compact.ZebraMC36
 			_wasPaused = false;
 
 			CheckScanDemo();
+			ConnectToDecoder();
 
 			if (pausedState)
 			{

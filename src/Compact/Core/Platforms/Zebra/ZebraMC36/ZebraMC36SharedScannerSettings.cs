@@ -164,7 +164,10 @@ namespace Alnotor.Warehouse.Compact.ZebraMC36 {
         {
             try
             {
-                int.Parse(paramString);
+                if ((int.Parse(paramString) == 1))
+                {
+                    return ScannerConfig.BooklandFormat.Isbn13;
+                }
                 return ScannerConfig.BooklandFormat.Isbn10;
             }
             catch
@@ -177,7 +180,10 @@ namespace Alnotor.Warehouse.Compact.ZebraMC36 {
         {
             try
             {
-                int.Parse(paramString);
+                if ((int.Parse(paramString) == 1))
+                {
+                    return ScannerConfig.CheckDigit.Two;
+                }
                 return ScannerConfig.CheckDigit.One;
             }
             catch
@@ -190,7 +196,10 @@ namespace Alnotor.Warehouse.Compact.ZebraMC36 {
         {
             try
             {
-                int.Parse(paramString);
+                if ((int.Parse(paramString) == 1))
+                {
+                    return ScannerConfig.CheckDigitScheme.Mod1010;
+                }
                 return ScannerConfig.CheckDigitScheme.Mod1110;
             }
             catch
