@@ -164,7 +164,7 @@ namespace Alnotor.Warehouse.Compact.ZebraMC36 {
         {
             try
             {
-                if ((int.Parse(paramString) == 1))
+                if (int.Parse(paramString) == 1)
                 {
                     return ScannerConfig.BooklandFormat.Isbn13;
                 }
@@ -180,7 +180,7 @@ namespace Alnotor.Warehouse.Compact.ZebraMC36 {
         {
             try
             {
-                if ((int.Parse(paramString) == 1))
+                if (int.Parse(paramString) == 1)
                 {
                     return ScannerConfig.CheckDigit.Two;
                 }
@@ -196,7 +196,7 @@ namespace Alnotor.Warehouse.Compact.ZebraMC36 {
         {
             try
             {
-                if ((int.Parse(paramString) == 1))
+                if (int.Parse(paramString) == 1)
                 {
                     return ScannerConfig.CheckDigitScheme.Mod1010;
                 }
@@ -212,7 +212,7 @@ namespace Alnotor.Warehouse.Compact.ZebraMC36 {
         {
             try
             {
-                if ((int.Parse(paramString) == 1))
+                if (int.Parse(paramString) == 1)
                 {
                     return ScannerConfig.CodeIdType.Aim;
                 }
@@ -228,7 +228,7 @@ namespace Alnotor.Warehouse.Compact.ZebraMC36 {
         {
             try
             {
-                if ((int.Parse(paramString) == 0))
+                if (int.Parse(paramString) == 0)
                 {
                     return ScannerConfig.CouponReport.Old;
                 }
@@ -244,7 +244,7 @@ namespace Alnotor.Warehouse.Compact.ZebraMC36 {
         {
             try
             {
-                if ((int.Parse(paramString) == 1))
+                if (int.Parse(paramString) == 1)
                 {
                     return ScannerConfig.Inverse1DMode.Enabled;
                 }
@@ -260,7 +260,7 @@ namespace Alnotor.Warehouse.Compact.ZebraMC36 {
         {
             try
             {
-                if ((int.Parse(paramString) == 1))
+                if (int.Parse(paramString) == 1)
                 {
                     return ScannerConfig.Isbt128ContactMode.Always;
                 }
@@ -335,7 +335,7 @@ namespace Alnotor.Warehouse.Compact.ZebraMC36 {
         {
             try
             {
-                if ((int.Parse(paramString) == 1))
+                if (int.Parse(paramString) == 1)
                 {
                     return ScannerConfig.Preamble.SysChar;
                 }
@@ -401,7 +401,7 @@ namespace Alnotor.Warehouse.Compact.ZebraMC36 {
         {
             try
             {
-                if ((int.Parse(paramString) == 1))
+                if (int.Parse(paramString) == 1)
                 {
                     return ScannerConfig.UccLinkMode.AlwaysLinked;
                 }
@@ -417,7 +417,7 @@ namespace Alnotor.Warehouse.Compact.ZebraMC36 {
         {
             try
             {
-                if ((int.Parse(paramString) == 1))
+                if (int.Parse(paramString) == 1)
                 {
                     return ScannerConfig.VerifyCheckDigit.One;
                 }
