@@ -321,7 +321,7 @@ namespace Alnotor.Warehouse.Compact.ZebraMC36
 
 				intent.SetClassName("com.symbol.scanconfig", "com.symbol.scanconfig.ScanConfig");
 				intent.SetFlags(Android.Content.ActivityFlags.None);
-				((Android.App.Activity) FormStack.OwnerForm).StartActivityForResult(intent,
+				FormStack.OwnerForm.StartActivityForResult(intent,
 					REQUEST_SETTINGS_ACTIVITY_CODE);
 			}
 			catch (Exception exc)
@@ -383,8 +383,6 @@ namespace Alnotor.Warehouse.Compact.ZebraMC36
 
 				foreach (BarcodeType type in Enum.GetValues(typeof (BarcodeType)))
 				{
-					// ReSharper disable once UnusedVariable
-					var cfg = _scanner.Config;
 					_symbSettings[type] = GetSymbologyEnabled(dp, type);
 				}
 			}
@@ -513,9 +511,6 @@ namespace Alnotor.Warehouse.Compact.ZebraMC36
 			{
 				if (!_scanner.IsEnable)
 					_scanner.Enable();
-
-				// ReSharper disable once UnusedVariable
-				ScannerConfig.DecoderParams dp = _scanner.Config.DecoderParamsObject;
 
 				LoadSharedSymbologySettings();
 			}
