@@ -71,6 +71,7 @@ namespace Alnotor.Warehouse.Compact.ZebraMC36
 		public override void Dispose()
 		{
 			DeInitScanner();
+			_barcodeManager.Dispose();
 
 			base.Dispose();
 		}
@@ -231,8 +232,11 @@ namespace Alnotor.Warehouse.Compact.ZebraMC36
 				if (!_scanner.IsEnable)
 					_scanner.Enable();
 			}
-			catch
-			{ }
+			catch (Exception exc)
+			{
+				Log.Write("TurnOn._scanner.Enable failed", exc);
+				return;
+			}
 
 			_isTurnedOn = true;
 		}

@@ -40,6 +40,7 @@ namespace Alnotor.Warehouse.Compact.ZebraMC36.Tests
 			File.Delete(PrefsFile);
 			Imager.Config = new ScannerConfig();
 			Imager.Label = null;
+			Imager.HeldByAnotherApp = false;
 			ActivityManager.RunningServices.Clear();
 			Console.SetError(LogOutput);
 			Alnotor.Common.Context = Form;

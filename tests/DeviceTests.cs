@@ -2,6 +2,7 @@ using System.Linq;
 using Alnotor.Barcoding;
 using Alnotor.CompactForms;
 using Android.Views;
+using Com.Symbol.Scanning;
 using Xunit;
 using LabelType = Com.Symbol.Scanning.ScanDataCollection.LabelType;
 
@@ -12,6 +13,7 @@ namespace Alnotor.Warehouse.Compact.ZebraMC36.Tests
 		[Fact]
 		public void DeviceLocksTheHomeKeyAndReleasesItWithTheScanner()
 		{
+			int connections = BarcodeManager.Connections;
 			BarcodeScanner scanner = TakeScanner();
 			Assert.True(Device.HasKeyboard);
 			Assert.Same(scanner, Device.Scanner);
@@ -22,6 +24,7 @@ namespace Alnotor.Warehouse.Compact.ZebraMC36.Tests
 			Assert.All(Form.SentBroadcasts, i => Assert.Equal("com.symbol.intent.action.HOMEKEY_MODE", i.Action));
 			Assert.Equal(new[] { 1, 0 }, Form.SentBroadcasts.Select(i => i.GetIntExtra("enable", -1)));
 			Assert.False(Imager.IsEnable);
+			Assert.Equal(connections, BarcodeManager.Connections);
 			Imager.Enable();
 			PutLabel(LabelType.Ean13, "4601234567893");
 			Imager.Read();
@@ -40,6 +43,12 @@ namespace Alnotor.Warehouse.Compact.ZebraMC36.Tests
 		public void TriggerOnAnyFormReadsTheLabelAndTurnsTheScannerOff()
 		{
 			BarcodeScanner scanner = TakeScanner();
+			// another app takes the imager
+			Imager.Disable();
+			Imager.HeldByAnotherApp = true;
+			scanner.TurnOn();
+			Assert.False(scanner.IsTurnedOn);
+			Imager.HeldByAnotherApp = false;
 			scanner.TurnOn();
 			PutLabel(LabelType.Ean13, "4601234567893");
 

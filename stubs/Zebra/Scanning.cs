@@ -8,6 +8,15 @@ namespace Com.Symbol.Scanning
 	public class BarcodeManager
 	{
 		private static readonly Scanner device = new Scanner();
+		private bool released;
+
+		public BarcodeManager()
+		{
+			Connections++;
+		}
+
+		/// <summary>The managers connected to the device's scanner service and not yet released.</summary>
+		public static int Connections { get; private set; }
 
 		public enum DeviceIdentifier { Default }
 
@@ -16,7 +25,17 @@ namespace Com.Symbol.Scanning
 		/// <summary>The device's one imager, the same each time.</summary>
 		public Scanner GetDevice(DeviceIdentifier deviceIdentifier)
 		{
+			if (released)
+				throw new ObjectDisposedException(nameof(BarcodeManager));
 			return device;
+		}
+
+		/// <summary>Releases the manager's connection to the scanner service.</summary>
+		public void Dispose()
+		{
+			if (!released)
+				Connections--;
+			released = true;
 		}
 	}
 
@@ -30,6 +49,9 @@ namespace Com.Symbol.Scanning
 		public event EventHandler<DataEventArgs> Data;
 
 		public bool IsEnable { get; private set; }
+
+		/// <summary>Another app holds the imager, so enabling it fails; set by the host part.</summary>
+		public bool HeldByAnotherApp { get; set; }
 
 		public ScannerConfig Config { get; set; } = new ScannerConfig();
 
@@ -47,6 +69,8 @@ namespace Com.Symbol.Scanning
 
 		public void Enable()
 		{
+			if (HeldByAnotherApp)
+				throw new InvalidOperationException("The scanner is in use by another application.");
 			IsEnable = true;
 		}
 
