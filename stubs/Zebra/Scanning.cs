@@ -8,7 +8,6 @@ namespace Com.Symbol.Scanning
 	public class BarcodeManager
 	{
 		private static readonly Scanner device = new Scanner();
-		private bool released;
 
 		public BarcodeManager()
 		{
@@ -25,17 +24,13 @@ namespace Com.Symbol.Scanning
 		/// <summary>The device's one imager, the same each time.</summary>
 		public Scanner GetDevice(DeviceIdentifier deviceIdentifier)
 		{
-			if (released)
-				throw new ObjectDisposedException(nameof(BarcodeManager));
 			return device;
 		}
 
 		/// <summary>Releases the manager's connection to the scanner service.</summary>
 		public void Dispose()
 		{
-			if (!released)
-				Connections--;
-			released = true;
+			Connections--;
 		}
 	}
 
